@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Globalization;
 using System.Linq;
@@ -20,8 +21,8 @@ namespace Localization.Tests {
             Assert.Equal("Cancel", Resources.CANCEL);
 
             var neutral = Resources.ResourceManager.GetResourceSet(CultureInfo.InvariantCulture, true, false);
-            var keys = neutral.Cast<DictionaryEntry>().Select(e => (string)e.Key).OrderBy(k => k, System.StringComparer.Ordinal);
-            Assert.Equal(properties.Select(p => p.Name).OrderBy(n => n, System.StringComparer.Ordinal), keys);
+            var keys = neutral.Cast<DictionaryEntry>().Select(e => (string)e.Key).OrderBy(k => k, StringComparer.Ordinal);
+            Assert.Equal(properties.Select(p => p.Name).OrderBy(n => n, StringComparer.Ordinal), keys);
         }
 
         [Fact]
